@@ -59,6 +59,7 @@ namespace ExportDataInExcel {
             this.Button1.Text = "About";
             this.Button1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.Button1.UseVisualStyleBackColor = true;
+            this.Button1.Click += new System.EventHandler(this.Button1_Click);
             // 
             // Label1
             // 

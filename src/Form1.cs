@@ -101,7 +101,7 @@ namespace ExportDataInExcel {
 
             fs.Write(ts);
             fs.Flush();
-            pb.Maximum = Ds.Tables[0].Rows.Count + 1;
+            pb.Maximum = Ds.Tables[0].Columns.Count;
             foreach (DataRow r in Ds.Tables[0].Rows) {
                 ts = "";
                 for (int k = 0; k <= Ds.Tables[0].Columns.Count - 1; k++) {
@@ -131,6 +131,10 @@ namespace ExportDataInExcel {
             pb.Value = 0;
 
             MessageBox.Show("Data Exported Successfully.");
+        }
+
+        private void Button1_Click(object sender, EventArgs e) {
+            MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, "About");
         }
 
         /// <summary>

@@ -80,6 +80,29 @@ namespace ExportDataInExcel.Tests {
         }
 
         [Fact]
+        public void SystemIOExportKeepsEachRecordOnOneLineWhenFieldsOutnumberRecords() {
+            string data = Path.Combine(Application.StartupPath, "data", "data.mdb");
+            File.Copy(data, data + ".shipped", true);
+            File.Copy(Path.Combine(Application.StartupPath, "data", "fields.mdb"), data, true);
+            Form1 form;
+            try {
+                form = Shown();
+            } finally {
+                File.Copy(data + ".shipped", data, true);
+                File.Delete(data + ".shipped");
+            }
+            using (form) {
+                form.rdoSysteIO.Checked = true;
+                Click(form.cmdSysteIO);
+            }
+            Assert.Equal(new[] {
+                "Code\tTitle\tRemark\tQty\tPrice\t",
+                "1 | pipe and tab | line one  line two | 3 | 2.5 | ",
+                "2 | two  spaces |  | 4 | 10 | ",
+                "" }, ExportedBySystemIO());
+        }
+
+        [Fact]
         public void ObjectPastingExportSavesTheTableAsOneSheet() {
             const string saved = "C:\\ExportedDataUsingObjectPastingMethod.xls";
             using (Form1 form = Shown()) {
@@ -99,6 +122,13 @@ namespace ExportDataInExcel.Tests {
         public void ExcelColNameTurnsColumnNumbersIntoLetters() {
             using (Form1 form = new Form1()) {
                 Assert.Equal(new[] { "A", "Z", "AB", "AZ" }, new[] { 1, 26, 28, 52 }.Select(form.ExcelColName));
+            }
+        }
+
+        [Fact]
+        public void AboutShowsABoxTitledAbout() {
+            using (Form1 form = Shown()) {
+                Assert.Equal(new[] { "About" }, Click(form.Button1));
             }
         }
 
