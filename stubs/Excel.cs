@@ -22,7 +22,6 @@ namespace Microsoft.Office.Interop.Excel {
 
         /// <summary>Turning it true shows the active workbook on standard output.</summary>
         public bool Visible {
-            get => visible;
             set {
                 if (value && !visible) Console.Write(Workbooks.Items.Last().Text());
                 visible = value;
