@@ -64,7 +64,7 @@ namespace ExportDataInExcel {
                 }
                 if (i == 65500) {
                     i = 1;
-                    worksheets = (Excel.Worksheet)xlApp.Worksheets[2];
+                    worksheets = (Excel.Worksheet)xlApp.Worksheets.Add(Type.Missing, worksheets, Type.Missing, Type.Missing);
                 }
                 j = 1;
                 i = i + 1;

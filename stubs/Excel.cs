@@ -71,6 +71,13 @@ namespace Microsoft.Office.Interop.Excel {
 
         /// <summary>1-based; a number past the count fails, as in Excel.</summary>
         public object this[int Index] => Items[Index - 1];
+
+        /// <summary>Adds a worksheet after the sheet After and returns it.</summary>
+        public object Add(object Before, object After, object Count, object Type) {
+            Worksheet sheet = new Worksheet { Name = "Sheet" + (Items.Count + 1) };
+            Items.Insert(Items.IndexOf((Worksheet)After) + 1, sheet);
+            return sheet;
+        }
     }
 
     public class Worksheet {

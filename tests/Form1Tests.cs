@@ -1,6 +1,8 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,22 +50,30 @@ namespace ExportDataInExcel.Tests {
 
         [Fact]
         public void BasicExportShowsHeadingsThenRecords() {
-            TextWriter console = Console.Out;
-            StringWriter shown = new StringWriter();
+            string[] lines;
             using (Form1 form = Shown()) {
-                Console.SetOut(shown);
-                try {
-                    Click(form.cmdExport);
-                } finally {
-                    Console.SetOut(console);
-                }
+                lines = ExportedByBasic(form);
             }
-            string[] lines = shown.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             Assert.Equal("Sheet1", lines[0]);
             Assert.Equal("ID\tName\tCity\tPhone\tAmount", lines[1]);
             Assert.Equal("1\tAnna Berg\tOslo\t22 41 10 10\t1250.5", lines[2]);
             Assert.Equal("5\tFatima Khan\tKarachi\t21 555 0105\t1500", lines[6]);
             Assert.Equal("", lines[7]);
+        }
+
+        [Fact]
+        public void BasicExportGoesOnInASecondSheetAfterRow65500() {
+            DataSet records = new DataSet();
+            DataTable data = records.Tables.Add("data");
+            data.Columns.Add("N");
+            for (int n = 1; n <= 65500; n++) data.Rows.Add(n);
+            string[] lines;
+            using (Form1 form = Shown()) {
+                typeof(Form1).GetField("Ds", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, records);
+                lines = ExportedByBasic(form);
+            }
+            Assert.Equal(new[] { "Sheet1", "N", "1" }, lines.Take(3));
+            Assert.Equal(new[] { "65499", "Sheet2", "65500", "" }, lines.Skip(65500));
         }
 
         [Fact]
@@ -130,6 +140,19 @@ namespace ExportDataInExcel.Tests {
             using (Form1 form = Shown()) {
                 Assert.Equal(new[] { "About" }, Click(form.Button1));
             }
+        }
+
+        /// <summary>Clicks the Basic method's export; returns the lines of the workbook that Excel shows.</summary>
+        private static string[] ExportedByBasic(Form1 form) {
+            TextWriter console = Console.Out;
+            StringWriter shown = new StringWriter();
+            Console.SetOut(shown);
+            try {
+                Click(form.cmdExport);
+            } finally {
+                Console.SetOut(console);
+            }
+            return shown.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
         }
 
         /// <summary>Reads and deletes the file that the System.IO export wrote today.</summary>
