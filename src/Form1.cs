@@ -89,45 +89,48 @@ namespace ExportDataInExcel {
             // Short dates contain slashes in many cultures, and slashes are not allowed in file
             // names, so they become dashes.
             System.IO.StreamWriter fs = new System.IO.StreamWriter(System.IO.File.Create(filename + System.DateTime.Now.ToShortDateString().Replace('/', '-') + ".xls"));
-            string ts = string.Empty;
-            lblCount.Text = "Generating Heading.";
-            this.Refresh();
-            for (int k = 0; k <= Ds.Tables[0].Columns.Count - 1; k++) {
-                // Headings are separated by tabs, while the data fields below are separated by "|
-                // ".
-                ts = ts + Ds.Tables[0].Columns[k].Caption + "\t";
-            }
-            ts += "\r\n";
-
-            fs.Write(ts);
-            fs.Flush();
-            pb.Maximum = Ds.Tables[0].Columns.Count;
-            foreach (DataRow r in Ds.Tables[0].Rows) {
-                ts = "";
+            try {
+                string ts = string.Empty;
+                lblCount.Text = "Generating Heading.";
+                this.Refresh();
                 for (int k = 0; k <= Ds.Tables[0].Columns.Count - 1; k++) {
-                    string str = "";
-                    string[] words =null;
-                    // Splitting on spaces and rejoining with a space after every word leaves each
-                    // field with a trailing space, so "a b" becomes "a b ".
-                    words = r[k].ToString().Split(' ');//space  
-                    for (int i = 0; i <= words.Length - 1; i++) {
-                        // Carriage returns, line feeds, tabs and pipes become spaces, so a value
-                        // cannot split its record across lines or add an extra field.
-                        string word = words[i].ToString().Replace(Strings.Chr(32), ' ').Replace(Strings.Chr(13), ' ').Replace(Strings.Chr(10), ' ').Replace(Strings.Chr(9), ' ').Replace("|", " ");
-                        str = str + word + " ";//single space
-                    }
-                    ts = ts + str + "| ";
-
-                    pb.Value = pb.Value + 1;
+                    // Headings are separated by tabs, while the data fields below are separated by "|
+                    // ".
+                    ts = ts + Ds.Tables[0].Columns[k].Caption + "\t";
                 }
                 ts += "\r\n";
+
                 fs.Write(ts);
-                // Flushing after each row keeps the rows already written in the file if a later
-                // row fails.
                 fs.Flush();
-                pb.Value = 0;
+                pb.Maximum = Ds.Tables[0].Columns.Count;
+                foreach (DataRow r in Ds.Tables[0].Rows) {
+                    ts = "";
+                    for (int k = 0; k <= Ds.Tables[0].Columns.Count - 1; k++) {
+                        string str = "";
+                        string[] words =null;
+                        // Splitting on spaces and rejoining with a space after every word leaves each
+                        // field with a trailing space, so "a b" becomes "a b ".
+                        words = r[k].ToString().Split(' ');//space  
+                        for (int i = 0; i <= words.Length - 1; i++) {
+                            // Carriage returns, line feeds, tabs and pipes become spaces, so a value
+                            // cannot split its record across lines or add an extra field.
+                            string word = words[i].ToString().Replace(Strings.Chr(32), ' ').Replace(Strings.Chr(13), ' ').Replace(Strings.Chr(10), ' ').Replace(Strings.Chr(9), ' ').Replace("|", " ");
+                            str = str + word + " ";//single space
+                        }
+                        ts = ts + str + "| ";
+
+                        pb.Value = pb.Value + 1;
+                    }
+                    ts += "\r\n";
+                    fs.Write(ts);
+                    // Flushing after each row keeps the rows already written in the file if a later
+                    // row fails.
+                    fs.Flush();
+                    pb.Value = 0;
+                }
+            } finally {
+                fs.Close();
             }
-            fs.Close();
             pb.Value = 0;
 
             MessageBox.Show("Data Exported Successfully.");
