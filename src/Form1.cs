@@ -171,7 +171,7 @@ namespace ExportDataInExcel {
             }
             int PageCount = 0;
             Excel.Application exl = new Excel.Application();
-            Excel.Workbook newExecl = exl.Workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
+            Excel.Workbook newWorkbook = exl.Workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
             Excel.Worksheet newWs = (Excel.Worksheet)exl.Worksheets[1];
             foreach (DataTable Dt in Ds.Tables) {
                 int i = 0; int j = 0;
@@ -214,7 +214,7 @@ namespace ExportDataInExcel {
                 PageCount = PageCount + 1;
 
                 // PageCount is the 1-based index of the sheet for this table.
-                newWs = (Excel.Worksheet)newExecl.Worksheets[PageCount];
+                newWs = (Excel.Worksheet)newWorkbook.Worksheets[PageCount];
                 newWs.Name = dataSource.TableName;
                 // Two records in three columns give "A1:C3".
                 string rngTo = string.Format("A1:{0}{1}",
@@ -222,12 +222,12 @@ namespace ExportDataInExcel {
                 newWs.get_Range(rngTo, Type.Missing).Value2 = rowData as object;
                 newWs = null;
             }
-            newExecl.SaveAs("C:\\ExportedDataUsingObjectPastingMethod.xls", Type.Missing,
+            newWorkbook.SaveAs("C:\\ExportedDataUsingObjectPastingMethod.xls", Type.Missing,
                Type.Missing, Type.Missing, Type.Missing, Type.Missing,
             Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing,
                    Type.Missing, Type.Missing, Type.Missing);
-            newExecl.Close(true, Type.Missing, Type.Missing);
-            newExecl = null;
+            newWorkbook.Close(true, Type.Missing, Type.Missing);
+            newWorkbook = null;
             exl.Quit();
             exl = null;
             GC.Collect();//强制回收资源
