@@ -114,7 +114,7 @@ namespace ExportDataInExcel {
                         for (int i = 0; i <= words.Length - 1; i++) {
                             // Carriage returns, line feeds, tabs and pipes become spaces, so a value
                             // cannot split its record across lines or add an extra field.
-                            string word = words[i].ToString().Replace(Strings.Chr(32), ' ').Replace(Strings.Chr(13), ' ').Replace(Strings.Chr(10), ' ').Replace(Strings.Chr(9), ' ').Replace("|", " ");
+                            string word = words[i].Replace(Strings.Chr(32), ' ').Replace(Strings.Chr(13), ' ').Replace(Strings.Chr(10), ' ').Replace(Strings.Chr(9), ' ').Replace("|", " ");
                             str = str + word + " ";//single space
                         }
                         ts = ts + str + "| ";
@@ -219,7 +219,7 @@ namespace ExportDataInExcel {
                 // Two records in three columns give "A1:C3".
                 string rngTo = string.Format("A1:{0}{1}",
                                    rngFrom, dataSource.Rows.Count + 1);
-                newWs.get_Range(rngTo, Type.Missing).Value2 = rowData as object;
+                newWs.get_Range(rngTo, Type.Missing).Value2 = rowData;
                 newWs = null;
             }
             newWorkbook.SaveAs("C:\\ExportedDataUsingObjectPastingMethod.xls", Type.Missing,
