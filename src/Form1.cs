@@ -107,10 +107,9 @@ namespace ExportDataInExcel {
                     ts = "";
                     for (int k = 0; k <= Ds.Tables[0].Columns.Count - 1; k++) {
                         string str = "";
-                        string[] words =null;
                         // Splitting on spaces and rejoining with a space after every word leaves each
                         // field with a trailing space, so "a b" becomes "a b ".
-                        words = r[k].ToString().Split(' ');//space  
+                        string[] words = r[k].ToString().Split(' ');//space  
                         for (int i = 0; i <= words.Length - 1; i++) {
                             // Carriage returns, line feeds, tabs and pipes become spaces, so a value
                             // cannot split its record across lines or add an extra field.
@@ -173,10 +172,9 @@ namespace ExportDataInExcel {
             Excel.Application exl = new Excel.Application();
             Excel.Workbook newWorkbook = exl.Workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
             Excel.Worksheet newWs = (Excel.Worksheet)exl.Worksheets[1];
-            foreach (DataTable Dt in Ds.Tables) {
+            foreach (DataTable dataSource in Ds.Tables) {
                 int i = 0; int j = 0;
                 object[,] rowData;
-                DataTable dataSource = Dt;
 
                 // Row 0 holds the upper-cased column names, so the array has one more row than the
                 // table.
@@ -208,9 +206,7 @@ namespace ExportDataInExcel {
                 lblCount.Text = "";
                 this.Refresh();
 
-                string rngFrom;
-                rngFrom = string.Empty;
-                rngFrom = ExcelColName(dataSource.Columns.Count);
+                string rngFrom = ExcelColName(dataSource.Columns.Count);
                 PageCount = PageCount + 1;
 
                 // PageCount is the 1-based index of the sheet for this table.
