@@ -94,8 +94,8 @@ namespace ExportDataInExcel {
                 lblCount.Text = "Generating Heading.";
                 this.Refresh();
                 for (int k = 0; k <= Ds.Tables[0].Columns.Count - 1; k++) {
-                    // Headings are separated by tabs, while the data fields below are separated by "|
-                    // ".
+                    // Headings are separated by tabs, while the data fields below are separated
+                    // by "| ".
                     ts = ts + Ds.Tables[0].Columns[k].Caption + "\t";
                 }
                 ts += "\r\n";
